@@ -40,6 +40,7 @@ public class InfoSphereBean
         this.Nm = Nm;
         this.mpMin = mpMin;
         this.mpMax = mpMax;
+        this.mpId = mpID;
         this.mmMin = mmMin;
         this.mmMax = mmMax;
         this.ffc_minus = ffc_minus;
@@ -88,9 +89,6 @@ public class InfoSphereBean
 
     public int mpMax;
 
-    /// <summary>
-    /// Not set by the constructor, so it starts at 0.
-    /// </summary>
     public int mpId;
 
     public int mmMin;
