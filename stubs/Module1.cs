@@ -103,10 +103,11 @@ internal static class Module1
         int* to = (int*)target;
         int* from = (int*)source;
         int size = from[1] - from[0];
-        to[0] = size != 0 ? @new((uint)size) : 0;
-        to[1] = to[2] = to[0] + size;
+        to[0] = to[1] = to[2] = 0;
         if (size != 0)
         {
+            to[0] = @new((uint)size);
+            to[1] = to[2] = to[0] + size;
             Buffer.MemoryCopy(Memory(from[0]), Memory(to[0]), size, size);
         }
     }
