@@ -15,13 +15,13 @@ internal struct RawVector
     public unsafe static void CopyFrom(RawVector* target, RawVector* source)
     {
         // The target must be uninitialised or already released.
-        Module1.afa(target, source);
+        Module1.CopyVector(target, source);
     }
 
     [SpecialName]
     public unsafe static void Release(RawVector* target)
     {
         // The target must not be used again until it is copied into.
-        Module1.vu(target);
+        Module1.ReleaseVector(target);
     }
 }

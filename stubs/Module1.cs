@@ -51,12 +51,12 @@ internal static class Module1
         }
     }
 
-    public unsafe static void xe(std.NarrowString* target, std.NarrowString* source, uint pos, uint count)
+    public unsafe static void AssignNarrow(std.NarrowString* target, std.NarrowString* source, uint pos, uint count)
     {
         Assign((byte*)target, (byte*)source, pos, count, 1, 15);
     }
 
-    public unsafe static void xl(std.WideString* target, std.WideString* source, uint pos, uint count)
+    public unsafe static void AssignWide(std.WideString* target, std.WideString* source, uint pos, uint count)
     {
         Assign((byte*)target, (byte*)source, pos, count, 2, 7);
     }
@@ -98,7 +98,7 @@ internal static class Module1
     /// RawVector's words are the addresses of its first element, past its last, and past its
     /// storage; the target gets a block of its own holding the source's elements.
     /// </summary>
-    public unsafe static void afa(RawVector* target, RawVector* source)
+    public unsafe static void CopyVector(RawVector* target, RawVector* source)
     {
         int* to = (int*)target;
         int* from = (int*)source;
@@ -115,7 +115,7 @@ internal static class Module1
     /// <summary>
     /// Frees the vector's block, if it has one, and clears its three words.
     /// </summary>
-    public unsafe static void vu(RawVector* target)
+    public unsafe static void ReleaseVector(RawVector* target)
     {
         int* words = (int*)target;
         if (words[0] != 0)

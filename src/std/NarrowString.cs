@@ -23,7 +23,7 @@ namespace std
             *(sbyte*)target = 0;
             // The target is first reset to an empty in-place state (capacity 15, length 0, leading
             // zero) so the copy never reads stale pointer data.
-            Module1.xe(target, source, 0U, uint.MaxValue);
+            Module1.AssignNarrow(target, source, 0U, uint.MaxValue);
         }
 
         [SpecialName]

@@ -23,7 +23,7 @@ namespace std
             *(short*)target = 0;
             // The reset to capacity 7, length 0 and a zero character must come first so the copy
             // starts from a valid empty string.
-            Module1.xl(target, source, 0U, uint.MaxValue);
+            Module1.AssignWide(target, source, 0U, uint.MaxValue);
         }
 
         [SpecialName]
